@@ -1,0 +1,5 @@
+package com.pellavex.ucrop.callback;
+
+public interface CropBoundsChangeListener {
+    void onCropAspectRatioChanged(float cropRatio);
+}

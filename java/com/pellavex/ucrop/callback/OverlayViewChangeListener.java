@@ -1,0 +1,7 @@
+package com.pellavex.ucrop.callback;
+
+import android.graphics.RectF;
+
+public interface OverlayViewChangeListener {
+    void onCropRectUpdated(RectF cropRect);
+}
