@@ -9,10 +9,6 @@ namespace Com.Pellavex.Ucrop.Model {
 	public class CropParameters : global::Java.Lang.Object {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/pellavex/ucrop/model/CropParameters", typeof (CropParameters));
 
-		internal static IntPtr class_ref {
-			get { return _members.JniPeerType.PeerReference.Handle; }
-		}
-
 		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
 			get { return _members; }
 		}
