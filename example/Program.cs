@@ -28,8 +28,9 @@ try {
 	var (uri, left, top, width, height) = await crop.Result.Task;
 	Console.WriteLine ($"Cropped: {uri} from {left},{top}, {width}x{height}");
 
-	// The same region, taken from the image as its file stores it, written as PNG.
-	bool written = BitmapCropTask.CropCImg (inputPath, png, left, top, width, height, 0, 1, 1, 100, 0, 1);
+	// The centre half of cropped.jpg, which is upright and has no Exif data, written as PNG.
+	int halfWidth = Math.Max (1, width / 2), halfHeight = Math.Max (1, height / 2);
+	bool written = BitmapCropTask.CropCImg (outputPath, png, (width - halfWidth) / 2, (height - halfHeight) / 2, halfWidth, halfHeight, 0, 1, 1, 100, 0, 1);
 	Console.WriteLine ($"CropCImg: {written}, {png}");
 	return written ? 0 : 1;
 } catch (Exception e) {

@@ -44,7 +44,7 @@ public class BitmapCropTask extends AsyncTask<Void, Void, Throwable> {
     @Override
     protected Throwable doInBackground(Void... params) {
         if (mViewBitmap == null) {
-            return new NullPointerException("ViewBitmap is null");
+            return new NullPointerException("No bitmap to crop");
         }
         try {
             crop();

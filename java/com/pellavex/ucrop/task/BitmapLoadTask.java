@@ -55,13 +55,13 @@ public class BitmapLoadTask extends AsyncTask<Void, Void, BitmapLoadTask.BitmapW
             options.inJustDecodeBounds = true;
             decode(options);
             if (options.outWidth <= 0 || options.outHeight <= 0) {
-                throw new IllegalArgumentException("Bounds for bitmap could not be retrieved from the Uri: [" + mInputUri + "]");
+                throw new IllegalArgumentException("Image size could not be read: " + mInputUri);
             }
             options.inSampleSize = calculateInSampleSize(options, mRequiredWidth, mRequiredHeight);
             options.inJustDecodeBounds = false;
             Bitmap bitmap = decode(options);
             if (bitmap == null) {
-                throw new IllegalArgumentException("Bitmap could not be decoded from the Uri: [" + mInputUri + "]");
+                throw new IllegalArgumentException("Image could not be decoded: " + mInputUri);
             }
             ExifInfo exifInfo;
             try (InputStream stream = mContext.getContentResolver().openInputStream(mInputUri)) {
