@@ -37,7 +37,13 @@ Java_com_pellavex_ucrop_task_BitmapCropTask_cropCImg(JNIEnv *env, jclass, jstrin
     try {
         CImg<unsigned char> img;
         if (read == 2 && magic[0] == 0xFF && magic[1] == 0xD8) img.load_jpeg(source.c_str());
-        else if (read == 2 && magic[0] == 0x89 && magic[1] == 'P') img.load_png(source.c_str());
+        else if (read == 2 && magic[0] == 0x89 && magic[1] == 'P') {
+            // A 16-bit PNG is scaled to 8 bits, not cut to its low byte.
+            unsigned int bits = 8;
+            CImg<unsigned short> png = CImg<unsigned short>::get_load_png(source.c_str(), &bits);
+            if (bits == 16) png /= 257;
+            img = png;
+        }
         else return JNI_FALSE;
         if (exifTranslation == -1) img.mirror('x');
         img.rotate((float) exifDegrees);
@@ -48,7 +54,8 @@ Java_com_pellavex_ucrop_task_BitmapCropTask_cropCImg(JNIEnv *env, jclass, jstrin
         if (resizeScale != 1)
             img.resize(std::max(1, (int) std::lround(width * resizeScale)), std::max(1, (int) std::lround(height * resizeScale)), -100, -100, 3);
         if (format == 0) {
-            if (img.spectrum() == 4) img.channels(0, 2);
+            // JPEG has no alpha: grey and alpha keep the grey, RGBA keeps the RGB.
+            if (img.spectrum() == 2 || img.spectrum() == 4) img.channels(0, img.spectrum() - 2);
             img.save_jpeg(result.c_str(), (unsigned int) quality);
         } else {
             img.save_png(result.c_str());

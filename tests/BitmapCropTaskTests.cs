@@ -5,7 +5,8 @@ using static Pellavex.Ucrop.Tests.Host;
 
 namespace Pellavex.Ucrop.Tests;
 
-// halves.png is 200x100, its left half red and its right half blue.
+// halves.png is 200x100, its left half red and its right half blue; halves16.png likewise, at 16
+// bits a channel; grey-alpha.png is 100x100, grey with an alpha channel.
 public class BitmapCropTaskTests {
 	static CropParameters Parameters (string output, int max = 0, Bitmap.CompressFormat? format = null, ExifInfo? exif = null, string? input = null) =>
 		new CropParameters (max, max, format ?? Bitmap.CompressFormat.Png, 90, input ?? Data ("halves.png"), Out (output), exif ?? new ExifInfo (1, 0, 1));
@@ -73,6 +74,15 @@ public class BitmapCropTaskTests {
 		// Mirrored by Exif: the red half lies right.
 		Assert.True (BitmapCropTask.CropCImg (Data ("halves.png"), Out ("mirrored.png"), 0, 0, 100, 100, 0, 1, 1, 100, 0, -1));
 		Assert.Equal ("blue", new Png (Out ("mirrored.png")).Colour (50, 50));
+
+		// 16 bits a channel: scaled to 8.
+		Assert.True (BitmapCropTask.CropCImg (Data ("halves16.png"), Out ("wide.png"), 0, 0, 100, 100, 0, 1, 1, 100, 0, 1));
+		Assert.Equal ("red", new Png (Out ("wide.png")).Colour (50, 50));
+
+		// Grey and alpha as JPEG: the grey alone.
+		Assert.True (BitmapCropTask.CropCImg (Data ("grey-alpha.png"), Out ("grey.jpg"), 0, 0, 100, 100, 0, 1, 0, 100, 0, 1));
+		Assert.True (BitmapCropTask.CropCImg (Out ("grey.jpg"), Out ("grey.png"), 0, 0, 100, 100, 0, 1, 1, 100, 0, 1));
+		Assert.Equal ("grey", new Png (Out ("grey.png")).Colour (50, 50));
 
 		Assert.False (BitmapCropTask.CropCImg (Data ("halves.png"), Out ("outside.png"), 150, 0, 100, 100, 0, 1, 1, 100, 0, 1));
 		Assert.False (BitmapCropTask.CropCImg (Data ("halves.png"), Out ("webp.png"), 0, 0, 100, 100, 0, 1, 2, 100, 0, 1));

@@ -92,11 +92,11 @@ sealed class Png {
 	public int Width { get; }
 	public int Height { get; }
 
-	// "red", "blue" or "other", by the strongest channel.
+	// "red", "blue", "grey" or "other", by the strongest channel.
 	public string Colour (int x, int y)
 	{
 		int at = (y * Width + x) * channels;
-		int r = pixels [at], b = pixels [at + 2];
-		return r > 200 && b < 60 ? "red" : b > 200 && r < 60 ? "blue" : "other";
+		int r = pixels [at], g = pixels [at + (channels > 2 ? 1 : 0)], b = pixels [at + (channels > 2 ? 2 : 0)];
+		return r > 200 && b < 60 ? "red" : b > 200 && r < 60 ? "blue" : r == g && g == b ? "grey" : "other";
 	}
 }
