@@ -6,7 +6,7 @@ using static Pellavex.Ucrop.Tests.Host;
 namespace Pellavex.Ucrop.Tests;
 
 // halves.png is 200x100, its left half red and its right half blue; halves16.png likewise, at 16
-// bits a channel; grey-alpha.png is 100x100, grey with an alpha channel.
+// bits a channel, and halves-101.png at 200x101; grey-alpha.png is 100x100, grey with alpha.
 public class BitmapCropTaskTests {
 	static CropParameters Parameters (string output, int max = 0, Bitmap.CompressFormat? format = null, ExifInfo? exif = null, string? input = null) =>
 		new CropParameters (max, max, format ?? Bitmap.CompressFormat.Png, 90, input ?? Data ("halves.png"), Out (output), exif ?? new ExifInfo (1, 0, 1));
@@ -44,6 +44,11 @@ public class BitmapCropTaskTests {
 		var exif = await Crop (loaded.Bitmap, new RectF (0, 0, 75, 50), new RectF (0, 0, 75, 100), 1, 0, Parameters ("exif.png", exif: loaded.Exif, input: loaded.Input));
 		Assert.Equal ((0, 0, 300, 200), (exif.Left, exif.Top, exif.Width, exif.Height));
 		Assert.Equal ("red", new Png (Out ("exif.png")).Colour (150, 100));
+
+		// 200x101 subsampled by 2 to 100x51: a frame of the whole view still lies in the image.
+		var odd = await Load (Data ("halves-101.png"), 100, 100);
+		var whole = await Crop (odd.Bitmap, new RectF (0, 0, 100, 51), new RectF (0, 0, 100, 51), 1, 0, Parameters ("whole.png", input: odd.Input));
+		Assert.Equal ((0, 0, 198, 101), (whole.Left, whole.Top, whole.Width, whole.Height));
 
 		// JPEG at the given quality.
 		await Crop (await View (), new RectF (0, 0, 100, 100), new RectF (0, 0, 200, 100), 1, 0, Parameters ("left.jpg", format: Bitmap.CompressFormat.Jpeg));

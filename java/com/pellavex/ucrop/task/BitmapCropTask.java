@@ -64,9 +64,11 @@ public class BitmapCropTask extends AsyncTask<Void, Void, Throwable> {
         if (options.outWidth <= 0 || options.outHeight <= 0) {
             throw new FileNotFoundException("Input image could not be read: " + inputPath);
         }
-        // The view bitmap may be subsampled: its pixels are scaled to the input's upright width.
+        // The view bitmap may be subsampled: its pixels are scaled to the input's upright size, by the
+        // smaller ratio of the two sides, so that a frame of the whole view still lies in the image.
         int uprightWidth = exifInfo.getExifDegrees() % 180 == 0 ? options.outWidth : options.outHeight;
-        float ratio = (float) uprightWidth / mViewBitmap.getWidth();
+        int uprightHeight = exifInfo.getExifDegrees() % 180 == 0 ? options.outHeight : options.outWidth;
+        float ratio = Math.min((float) uprightWidth / mViewBitmap.getWidth(), (float) uprightHeight / mViewBitmap.getHeight());
         RectF cropRect = mImageState.getCropRect();
         RectF imageRect = mImageState.getCurrentImageRect();
         float scale = mImageState.getCurrentScale();
