@@ -46,7 +46,7 @@ Java_com_pellavex_ucrop_task_BitmapCropTask_cropCImg(JNIEnv *env, jclass, jstrin
         }
         else return JNI_FALSE;
         if (exifTranslation == -1) img.mirror('x');
-        img.rotate((float) exifDegrees);
+        img.rotate(exifDegrees);
         img.rotate(angle, 1, 0);
         if (width <= 0 || height <= 0 || left < 0 || top < 0 || left + width > img.width() || top + height > img.height())
             return JNI_FALSE;
@@ -56,7 +56,7 @@ Java_com_pellavex_ucrop_task_BitmapCropTask_cropCImg(JNIEnv *env, jclass, jstrin
         if (format == 0) {
             // JPEG has no alpha: grey and alpha keep the grey, RGBA keeps the RGB.
             if (img.spectrum() == 2 || img.spectrum() == 4) img.channels(0, img.spectrum() - 2);
-            img.save_jpeg(result.c_str(), (unsigned int) quality);
+            img.save_jpeg(result.c_str(), quality);
         } else {
             img.save_png(result.c_str());
         }
