@@ -10,7 +10,7 @@ using Uri = Android.Net.Uri;
 
 namespace Pellavex.Ucrop.Tests;
 
-// Runs the jobs as a program does, and reads back what they wrote.
+// Runs the tasks as a program does, and reads back what they wrote.
 static class Host {
 	public static readonly string Output = Directory.CreateTempSubdirectory ("ucrop-tests").FullName;
 
